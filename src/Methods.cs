@@ -1,0 +1,199 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace Amazon_Bulk_Phones_Validator
+{
+    public class Methods
+    {
+        private static byte[] StringEncode(string text)
+
+        {
+
+            var encoding = new ASCIIEncoding();
+
+            return encoding.GetBytes(text);
+
+        }
+
+
+
+        private static string HexEncode(byte[] hash)
+
+        {
+
+            return BitConverter.ToString(hash).Replace("-", "").ToLower();
+
+        }
+
+
+
+        /// <summary>
+        /// HMAC-SHA256 of UTF-8 data with the given key; the step used to chain the signing key.
+        /// </summary>
+        private static byte[] HmacSHA256(byte[] key, string data)
+
+        {
+
+            var sha = KeyedHashAlgorithm.Create("HmacSHA256");
+
+            sha.Key = key;
+
+            return sha.ComputeHash(Encoding.UTF8.GetBytes(data));
+
+        }
+
+
+
+        private static string HashEncode(byte[] hash)
+
+        {
+
+            return BitConverter.ToString(hash).Replace("-", "").ToLower();
+
+        }
+
+
+
+        private static string GetPayloadHash(string body)
+
+        {
+
+            return ToHex(Hash(body));
+
+        }
+
+
+
+        public static byte[] Hash(string value)
+
+        {
+
+            return new SHA256CryptoServiceProvider()
+
+              .ComputeHash(Encoding.UTF8.GetBytes(value));
+
+        }
+
+
+
+        public static string ToHex(byte[] data)
+
+        {
+
+            var builder = new StringBuilder();
+
+            for (var i = 0; i < data.Length; i++)
+
+            {
+
+                builder.Append(data[i].ToString("x2", CultureInfo.InvariantCulture));
+
+            }
+
+            return (builder.ToString());
+
+        }
+
+
+
+        private static string ComputeSha256Hash(string rawData)
+
+        {
+
+            // Create a SHA256   
+
+            using (SHA256 sha256Hash = SHA256.Create())
+
+            {
+
+                // ComputeHash - returns byte array  
+
+                byte[] bytes = sha256Hash.ComputeHash(Encoding.UTF8.GetBytes(rawData));
+
+
+
+                // Convert byte array to a string   
+
+                StringBuilder builder = new StringBuilder();
+
+                for (int i = 0; i < bytes.Length; i++)
+
+                {
+
+                    builder.Append(bytes[i].ToString("x2"));
+
+                }
+
+                return builder.ToString();
+
+            }
+
+        }
+
+        /// <summary>
+        /// Builds a SigV4 Authorization header for Pinpoint's phone validate call. The sent body
+        /// must equal bodyToSign byte for byte, or the payload hash and signature will not match.
+        /// </summary>
+        public static string GetAuthorization(string number, string region,string AccessKey,string SecretKey,string amzLongDate,string amzShortDate)
+        {
+            const string service = "mobiletargeting";
+            const string canonicalUri = "/v1/phone/number/validate";
+            const string canonicalQuerystring = "";
+            const string method = "POST";
+
+            string host = "pinpoint." + region + ".amazonaws.com";
+            const string signedHeaders = "content-type;host;x-amz-date";
+
+            // A "+" is prefixed to the number, so number must be given without one.
+            string bodyToSign = "{" +
+
+                    "\"PhoneNumber\": " + "\"+" + number + "\"" +
+
+                "}";
+
+
+
+            string payloadHash = GetPayloadHash(bodyToSign);
+
+            byte[] canonicalBodyBytes = Encoding.UTF8.GetBytes(bodyToSign);
+
+
+
+            // Header lines must be lower-case, sorted and match signedHeaders; the empty line
+            // after them ends the header block.
+            string canonicalRequest = ComputeSha256Hash(method + "\n" + canonicalUri + "\n" + canonicalQuerystring +
+
+                                                         "\n" + "content-type:application/json" + "\n" + "host:" + host + "\n" + "x-amz-date:" + amzLongDate +
+
+                                                         "\n" + "\n" + signedHeaders + "\n" + payloadHash);
+
+
+
+            //// ************* TASK 2: CREATE THE STRING TO SIGN *************
+
+            const string algorithm = "AWS4-HMAC-SHA256";
+
+            // amzShortDate must be the yyyyMMdd date of amzLongDate, and both must match the
+            // x-amz-date header sent.
+            string credentialScope = amzShortDate + "/" + region + "/" + service + "/" + "aws4_request";
+
+            string stringToSign = algorithm + "\n" + amzLongDate + "\n" + credentialScope + "\n" + canonicalRequest;
+
+
+
+            //// ************* TASK 3: CALCULATE THE SIGNATURE *************
+
+            byte[] signingKey = HmacSHA256(HmacSHA256(HmacSHA256(HmacSHA256(StringEncode("AWS4" + SecretKey), amzShortDate), region), service), "aws4_request");
+
+            ////// Sign the string_to_sign using the signing_key
+
+            string signature = HashEncode(HmacSHA256(signingKey, stringToSign));
+            // The service name is repeated literally here and must stay equal to the service
+            // constant.
+            return "AWS4-HMAC-SHA256 Credential="+AccessKey+"/"+amzShortDate+"/"+region+"/mobiletargeting/aws4_request, "+"SignedHeaders="+ signedHeaders+", Signature="+ signature;
+        }
+    }
+}
