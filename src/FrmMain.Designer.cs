@@ -21,17 +21,157 @@ namespace Amazon_Bulk_Phones_Validator
 
         private void InitializeComponent()
         {
+            this.lblAccessKey = new System.Windows.Forms.Label();
+            this.txtAccessKey = new System.Windows.Forms.TextBox();
+            this.lblSecretKey = new System.Windows.Forms.Label();
+            this.txtSecretKey = new System.Windows.Forms.TextBox();
+            this.lblRegion = new System.Windows.Forms.Label();
+            this.txtRegion = new System.Windows.Forms.TextBox();
+            this.lblSecondsBetweenMessages = new System.Windows.Forms.Label();
+            this.numSecondsBetweenMessages = new System.Windows.Forms.NumericUpDown();
+            this.lblWaitAfterXMessages = new System.Windows.Forms.Label();
+            this.numWaitAfterXMessages = new System.Windows.Forms.NumericUpDown();
+            this.lblSecondsAfterXMessages = new System.Windows.Forms.Label();
+            this.numSecondsAfterXMessages = new System.Windows.Forms.NumericUpDown();
+            this.chkUseMultiThread = new System.Windows.Forms.CheckBox();
+            this.btnSave = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // lblAccessKey
+            // 
+            this.lblAccessKey.AutoSize = true;
+            this.lblAccessKey.Location = new System.Drawing.Point(12, 15);
+            this.lblAccessKey.Name = "lblAccessKey";
+            this.lblAccessKey.Text = "Access key";
+            // 
+            // txtAccessKey
+            // 
+            this.txtAccessKey.Location = new System.Drawing.Point(150, 12);
+            this.txtAccessKey.Name = "txtAccessKey";
+            this.txtAccessKey.Size = new System.Drawing.Size(200, 20);
+            // 
+            // lblSecretKey
+            // 
+            this.lblSecretKey.AutoSize = true;
+            this.lblSecretKey.Location = new System.Drawing.Point(12, 43);
+            this.lblSecretKey.Name = "lblSecretKey";
+            this.lblSecretKey.Text = "Secret key";
+            // 
+            // txtSecretKey
+            // 
+            this.txtSecretKey.Location = new System.Drawing.Point(150, 40);
+            this.txtSecretKey.Name = "txtSecretKey";
+            this.txtSecretKey.Size = new System.Drawing.Size(200, 20);
+            // 
+            // lblRegion
+            // 
+            this.lblRegion.AutoSize = true;
+            this.lblRegion.Location = new System.Drawing.Point(12, 71);
+            this.lblRegion.Name = "lblRegion";
+            this.lblRegion.Text = "Region";
+            // 
+            // txtRegion
+            // 
+            this.txtRegion.Location = new System.Drawing.Point(150, 68);
+            this.txtRegion.Name = "txtRegion";
+            this.txtRegion.Size = new System.Drawing.Size(200, 20);
+            // 
+            // lblSecondsBetweenMessages
+            // 
+            this.lblSecondsBetweenMessages.AutoSize = true;
+            this.lblSecondsBetweenMessages.Location = new System.Drawing.Point(12, 99);
+            this.lblSecondsBetweenMessages.Name = "lblSecondsBetweenMessages";
+            this.lblSecondsBetweenMessages.Text = "Seconds between numbers";
+            // 
+            // numSecondsBetweenMessages
+            // 
+            this.numSecondsBetweenMessages.Location = new System.Drawing.Point(150, 96);
+            this.numSecondsBetweenMessages.Name = "numSecondsBetweenMessages";
+            this.numSecondsBetweenMessages.Size = new System.Drawing.Size(200, 20);
+            this.numSecondsBetweenMessages.Maximum = new decimal(new int[] {86400, 0, 0, 0});
+            // 
+            // lblWaitAfterXMessages
+            // 
+            this.lblWaitAfterXMessages.AutoSize = true;
+            this.lblWaitAfterXMessages.Location = new System.Drawing.Point(12, 127);
+            this.lblWaitAfterXMessages.Name = "lblWaitAfterXMessages";
+            this.lblWaitAfterXMessages.Text = "Wait after X numbers";
+            // 
+            // numWaitAfterXMessages
+            // 
+            this.numWaitAfterXMessages.Location = new System.Drawing.Point(150, 124);
+            this.numWaitAfterXMessages.Name = "numWaitAfterXMessages";
+            this.numWaitAfterXMessages.Size = new System.Drawing.Size(200, 20);
+            this.numWaitAfterXMessages.Maximum = new decimal(new int[] {86400, 0, 0, 0});
+            // 
+            // lblSecondsAfterXMessages
+            // 
+            this.lblSecondsAfterXMessages.AutoSize = true;
+            this.lblSecondsAfterXMessages.Location = new System.Drawing.Point(12, 155);
+            this.lblSecondsAfterXMessages.Name = "lblSecondsAfterXMessages";
+            this.lblSecondsAfterXMessages.Text = "Seconds after X numbers";
+            // 
+            // numSecondsAfterXMessages
+            // 
+            this.numSecondsAfterXMessages.Location = new System.Drawing.Point(150, 152);
+            this.numSecondsAfterXMessages.Name = "numSecondsAfterXMessages";
+            this.numSecondsAfterXMessages.Size = new System.Drawing.Size(200, 20);
+            this.numSecondsAfterXMessages.Maximum = new decimal(new int[] {86400, 0, 0, 0});
+            // 
+            // chkUseMultiThread
+            // 
+            this.chkUseMultiThread.AutoSize = true;
+            this.chkUseMultiThread.Location = new System.Drawing.Point(12, 183);
+            this.chkUseMultiThread.Name = "chkUseMultiThread";
+            this.chkUseMultiThread.Text = "Use multi-thread";
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(275, 179);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(75, 23);
+            this.btnSave.Text = "Save";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // FrmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 560);
+            this.Controls.Add(this.lblAccessKey);
+            this.Controls.Add(this.txtAccessKey);
+            this.Controls.Add(this.lblSecretKey);
+            this.Controls.Add(this.txtSecretKey);
+            this.Controls.Add(this.lblRegion);
+            this.Controls.Add(this.txtRegion);
+            this.Controls.Add(this.lblSecondsBetweenMessages);
+            this.Controls.Add(this.numSecondsBetweenMessages);
+            this.Controls.Add(this.lblWaitAfterXMessages);
+            this.Controls.Add(this.numWaitAfterXMessages);
+            this.Controls.Add(this.lblSecondsAfterXMessages);
+            this.Controls.Add(this.numSecondsAfterXMessages);
+            this.Controls.Add(this.chkUseMultiThread);
+            this.Controls.Add(this.btnSave);
             this.Name = "FrmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Load += new System.EventHandler(this.FrmMain_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.Windows.Forms.Label lblAccessKey;
+        private System.Windows.Forms.TextBox txtAccessKey;
+        private System.Windows.Forms.Label lblSecretKey;
+        private System.Windows.Forms.TextBox txtSecretKey;
+        private System.Windows.Forms.Label lblRegion;
+        private System.Windows.Forms.TextBox txtRegion;
+        private System.Windows.Forms.Label lblSecondsBetweenMessages;
+        private System.Windows.Forms.NumericUpDown numSecondsBetweenMessages;
+        private System.Windows.Forms.Label lblWaitAfterXMessages;
+        private System.Windows.Forms.NumericUpDown numWaitAfterXMessages;
+        private System.Windows.Forms.Label lblSecondsAfterXMessages;
+        private System.Windows.Forms.NumericUpDown numSecondsAfterXMessages;
+        private System.Windows.Forms.CheckBox chkUseMultiThread;
+        private System.Windows.Forms.Button btnSave;
     }
 }
