@@ -35,6 +35,15 @@ namespace Amazon_Bulk_Phones_Validator
             this.numSecondsAfterXMessages = new System.Windows.Forms.NumericUpDown();
             this.chkUseMultiThread = new System.Windows.Forms.CheckBox();
             this.btnSave = new System.Windows.Forms.Button();
+            this.lblCampaignName = new System.Windows.Forms.Label();
+            this.txtCampaignName = new System.Windows.Forms.TextBox();
+            this.btnStart = new System.Windows.Forms.Button();
+            this.lblNumbers = new System.Windows.Forms.Label();
+            this.txtNumbers = new System.Windows.Forms.TextBox();
+            this.lblHistory = new System.Windows.Forms.Label();
+            this.lstHistory = new System.Windows.Forms.ListBox();
+            this.dgvReports = new System.Windows.Forms.DataGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvReports)).BeginInit();
             this.SuspendLayout();
             // 
             // lblAccessKey
@@ -133,11 +142,69 @@ namespace Amazon_Bulk_Phones_Validator
             this.btnSave.Text = "Save";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
+            // lblCampaignName
+            // 
+            this.lblCampaignName.AutoSize = true;
+            this.lblCampaignName.Location = new System.Drawing.Point(370, 15);
+            this.lblCampaignName.Name = "lblCampaignName";
+            this.lblCampaignName.Text = "Campaign";
+            // 
+            // txtCampaignName
+            // 
+            this.txtCampaignName.Location = new System.Drawing.Point(450, 12);
+            this.txtCampaignName.Name = "txtCampaignName";
+            this.txtCampaignName.Size = new System.Drawing.Size(200, 20);
+            // 
+            // btnStart
+            // 
+            this.btnStart.Location = new System.Drawing.Point(660, 10);
+            this.btnStart.Name = "btnStart";
+            this.btnStart.Size = new System.Drawing.Size(75, 23);
+            this.btnStart.Text = "Start";
+            this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
+            // 
+            // lblNumbers
+            // 
+            this.lblNumbers.AutoSize = true;
+            this.lblNumbers.Location = new System.Drawing.Point(370, 43);
+            this.lblNumbers.Name = "lblNumbers";
+            this.lblNumbers.Text = "Numbers, one a line";
+            // 
+            // txtNumbers
+            // 
+            this.txtNumbers.Location = new System.Drawing.Point(370, 60);
+            this.txtNumbers.Multiline = true;
+            this.txtNumbers.Name = "txtNumbers";
+            this.txtNumbers.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.txtNumbers.Size = new System.Drawing.Size(200, 200);
+            // 
+            // lblHistory
+            // 
+            this.lblHistory.AutoSize = true;
+            this.lblHistory.Location = new System.Drawing.Point(580, 43);
+            this.lblHistory.Name = "lblHistory";
+            this.lblHistory.Text = "History";
+            // 
+            // lstHistory
+            // 
+            this.lstHistory.Location = new System.Drawing.Point(580, 60);
+            this.lstHistory.Name = "lstHistory";
+            this.lstHistory.Size = new System.Drawing.Size(208, 199);
+            this.lstHistory.SelectedIndexChanged += new System.EventHandler(this.lstHistory_SelectedIndexChanged);
+            // 
+            // dgvReports
+            // 
+            this.dgvReports.AllowUserToAddRows = false;
+            this.dgvReports.Location = new System.Drawing.Point(12, 270);
+            this.dgvReports.Name = "dgvReports";
+            this.dgvReports.ReadOnly = true;
+            this.dgvReports.Size = new System.Drawing.Size(776, 318);
+            // 
             // FrmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 560);
+            this.ClientSize = new System.Drawing.Size(800, 600);
             this.Controls.Add(this.lblAccessKey);
             this.Controls.Add(this.txtAccessKey);
             this.Controls.Add(this.lblSecretKey);
@@ -152,9 +219,18 @@ namespace Amazon_Bulk_Phones_Validator
             this.Controls.Add(this.numSecondsAfterXMessages);
             this.Controls.Add(this.chkUseMultiThread);
             this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.lblCampaignName);
+            this.Controls.Add(this.txtCampaignName);
+            this.Controls.Add(this.btnStart);
+            this.Controls.Add(this.lblNumbers);
+            this.Controls.Add(this.txtNumbers);
+            this.Controls.Add(this.lblHistory);
+            this.Controls.Add(this.lstHistory);
+            this.Controls.Add(this.dgvReports);
             this.Name = "FrmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.FrmMain_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvReports)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -173,5 +249,13 @@ namespace Amazon_Bulk_Phones_Validator
         private System.Windows.Forms.NumericUpDown numSecondsAfterXMessages;
         private System.Windows.Forms.CheckBox chkUseMultiThread;
         private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Label lblCampaignName;
+        private System.Windows.Forms.TextBox txtCampaignName;
+        private System.Windows.Forms.Button btnStart;
+        private System.Windows.Forms.Label lblNumbers;
+        private System.Windows.Forms.TextBox txtNumbers;
+        private System.Windows.Forms.Label lblHistory;
+        private System.Windows.Forms.ListBox lstHistory;
+        private System.Windows.Forms.DataGridView dgvReports;
     }
 }

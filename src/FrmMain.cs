@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace Amazon_Bulk_Phones_Validator
 {
     public partial class FrmMain : Form
     {
+        private List<History> histories;
+
         public FrmMain()
         {
             InitializeComponent();
@@ -21,6 +26,17 @@ namespace Amazon_Bulk_Phones_Validator
             numWaitAfterXMessages.Value = settings.WaitAfterXMessages;
             numSecondsAfterXMessages.Value = settings.SecondsAfterXMessages;
             chkUseMultiThread.Checked = settings.UseMultiThread;
+            histories = History.LoadData();
+            ShowHistories();
+        }
+
+        private void ShowHistories()
+        {
+            lstHistory.Items.Clear();
+            foreach (History history in histories)
+            {
+                lstHistory.Items.Add(history.CampaignName + " - " + history.DateCampaign);
+            }
         }
 
         /// <summary>
@@ -44,6 +60,45 @@ namespace Amazon_Bulk_Phones_Validator
         {
             Settings.SaveChanges(ReadSettings());
             MessageBox.Show("Settings saved.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private async void btnStart_Click(object sender, EventArgs e)
+        {
+            // A leading "+" is dropped, since GetAuthorization adds one.
+            List<CampaignData> numbers = txtNumbers.Lines.Select(line => line.Trim())
+                .Select(line => line.StartsWith("+") ? line.Substring(1) : line)
+                .Where(line => line != "").Select(line => new CampaignData { Number = line }).ToList();
+            if (numbers.Count == 0)
+            {
+                MessageBox.Show("Enter at least one number, one a line.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            Project project = new Project { CampaignName = txtCampaignName.Text, CampaignDatas = numbers, MainSettings = ReadSettings() };
+            btnStart.Enabled = false;
+            try
+            {
+                List<ReportModel> reports = await Task.Run(() => Methods.RunProject(project));
+                histories.Add(new History { CampaignName = project.CampaignName, DateCampaign = DateTime.Now, Reports = reports });
+                History.SaveData(histories);
+                ShowHistories();
+                dgvReports.DataSource = reports;
+            }
+            catch (Exception error)
+            {
+                MessageBox.Show(error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            finally
+            {
+                btnStart.Enabled = true;
+            }
+        }
+
+        private void lstHistory_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lstHistory.SelectedIndex >= 0)
+            {
+                dgvReports.DataSource = histories[lstHistory.SelectedIndex].Reports;
+            }
         }
     }
 }

@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
 
 namespace Amazon_Bulk_Phones_Validator
 {
@@ -194,6 +198,79 @@ namespace Amazon_Bulk_Phones_Validator
             // The service name is repeated literally here and must stay equal to the service
             // constant.
             return "AWS4-HMAC-SHA256 Credential="+AccessKey+"/"+amzShortDate+"/"+region+"/mobiletargeting/aws4_request, "+"SignedHeaders="+ signedHeaders+", Signature="+ signature;
+        }
+
+        /// <summary>
+        /// Sends one number, given without "+", to the validate call of the settings' region and
+        /// reads the answer; a refused or failed request throws a WebException.
+        /// </summary>
+        internal static ReportModel ValidateNumber(string number, Settings settings)
+        {
+            DateTime now = DateTime.UtcNow;
+            string amzLongDate = now.ToString("yyyyMMdd'T'HHmmss'Z'", CultureInfo.InvariantCulture);
+            string amzShortDate = now.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
+            using (WebClient client = new WebClient())
+            {
+                client.Headers.Add("Content-Type", "application/json");
+                client.Headers.Add("X-Amz-Date", amzLongDate);
+                client.Headers.Add("Authorization", GetAuthorization(number, settings.AmazonRegion, settings.AmazonAccessKey, settings.AmazonSecretKey, amzLongDate, amzShortDate));
+                // The same body that GetAuthorization signs.
+                string body = "{" + "\"PhoneNumber\": " + "\"+" + number + "\"" + "}";
+                string url = string.Format(Properties.Settings.Default.PinpointEndpoint, settings.AmazonRegion) + "/v1/phone/number/validate";
+                ReportModel report = JsonConvert.DeserializeObject<ReportModel>(client.UploadString(url, body));
+                report.Number = number;
+                return report;
+            }
+        }
+
+        /// <summary>
+        /// Validates the project's numbers in ThreadPart slices, one on each thread (one slice, or
+        /// one a processor with UseMultiThread), and gives the reports in the order of the numbers.
+        /// The first failed request ends the run and is thrown here.
+        /// </summary>
+        internal static List<ReportModel> RunProject(Project project)
+        {
+            Settings settings = project.MainSettings;
+            int threadCount = settings.UseMultiThread ? Environment.ProcessorCount : 1;
+            int partSize = (project.CampaignDatas.Count + threadCount - 1) / threadCount;
+            List<ThreadPart> parts = new List<ThreadPart>();
+            for (int i = 0; i * partSize < project.CampaignDatas.Count; i++)
+            {
+                parts.Add(new ThreadPart { PartIndex = i, CampaignDatas = project.CampaignDatas.Skip(i * partSize).Take(partSize).ToList() });
+            }
+            List<ReportModel>[] reports = new List<ReportModel>[parts.Count];
+            Exception failure = null;
+            List<Thread> threads = parts.Select(part => new Thread(() =>
+            {
+                List<ReportModel> partReports = reports[part.PartIndex] = new List<ReportModel>();
+                try
+                {
+                    foreach (CampaignData data in part.CampaignDatas)
+                    {
+                        if (failure != null)
+                        {
+                            return;
+                        }
+                        partReports.Add(ValidateNumber(data.Number, settings));
+                        Thread.Sleep(settings.SecondsBetweenMessages * 1000);
+                        if (settings.WaitAfterXMessages > 0 && partReports.Count % settings.WaitAfterXMessages == 0)
+                        {
+                            Thread.Sleep(settings.SecondsAfterXMessages * 1000);
+                        }
+                    }
+                }
+                catch (Exception e)
+                {
+                    failure = failure ?? e;
+                }
+            })).ToList();
+            threads.ForEach(thread => thread.Start());
+            threads.ForEach(thread => thread.Join());
+            if (failure != null)
+            {
+                throw failure;
+            }
+            return reports.SelectMany(part => part).ToList();
         }
     }
 }

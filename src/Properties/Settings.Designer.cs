@@ -10,5 +10,13 @@ namespace Amazon_Bulk_Phones_Validator.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://pinpoint.{0}.amazonaws.com")]
+        public string PinpointEndpoint {
+            get {
+                return ((string)(this["PinpointEndpoint"]));
+            }
+        }
     }
 }
