@@ -43,6 +43,10 @@ namespace Amazon_Bulk_Phones_Validator
             this.lblHistory = new System.Windows.Forms.Label();
             this.lstHistory = new System.Windows.Forms.ListBox();
             this.dgvReports = new System.Windows.Forms.DataGridView();
+            this.lblLicenseKey = new System.Windows.Forms.Label();
+            this.txtLicenseKey = new System.Windows.Forms.TextBox();
+            this.btnActivate = new System.Windows.Forms.Button();
+            this.lblLicense = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgvReports)).BeginInit();
             this.SuspendLayout();
             // 
@@ -200,6 +204,33 @@ namespace Amazon_Bulk_Phones_Validator
             this.dgvReports.ReadOnly = true;
             this.dgvReports.Size = new System.Drawing.Size(776, 318);
             // 
+            // lblLicenseKey
+            // 
+            this.lblLicenseKey.AutoSize = true;
+            this.lblLicenseKey.Location = new System.Drawing.Point(12, 213);
+            this.lblLicenseKey.Name = "lblLicenseKey";
+            this.lblLicenseKey.Text = "Licence key";
+            // 
+            // txtLicenseKey
+            // 
+            this.txtLicenseKey.Location = new System.Drawing.Point(150, 210);
+            this.txtLicenseKey.Name = "txtLicenseKey";
+            this.txtLicenseKey.Size = new System.Drawing.Size(120, 20);
+            // 
+            // btnActivate
+            // 
+            this.btnActivate.Location = new System.Drawing.Point(275, 208);
+            this.btnActivate.Name = "btnActivate";
+            this.btnActivate.Size = new System.Drawing.Size(75, 23);
+            this.btnActivate.Text = "Activate";
+            this.btnActivate.Click += new System.EventHandler(this.btnActivate_Click);
+            // 
+            // lblLicense
+            // 
+            this.lblLicense.AutoSize = true;
+            this.lblLicense.Location = new System.Drawing.Point(12, 243);
+            this.lblLicense.Name = "lblLicense";
+            // 
             // FrmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -227,6 +258,10 @@ namespace Amazon_Bulk_Phones_Validator
             this.Controls.Add(this.lblHistory);
             this.Controls.Add(this.lstHistory);
             this.Controls.Add(this.dgvReports);
+            this.Controls.Add(this.lblLicenseKey);
+            this.Controls.Add(this.txtLicenseKey);
+            this.Controls.Add(this.btnActivate);
+            this.Controls.Add(this.lblLicense);
             this.Name = "FrmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.FrmMain_Load);
@@ -257,5 +292,9 @@ namespace Amazon_Bulk_Phones_Validator
         private System.Windows.Forms.Label lblHistory;
         private System.Windows.Forms.ListBox lstHistory;
         private System.Windows.Forms.DataGridView dgvReports;
+        private System.Windows.Forms.Label lblLicenseKey;
+        private System.Windows.Forms.TextBox txtLicenseKey;
+        private System.Windows.Forms.Button btnActivate;
+        private System.Windows.Forms.Label lblLicense;
     }
 }

@@ -28,6 +28,22 @@ namespace Amazon_Bulk_Phones_Validator
             chkUseMultiThread.Checked = settings.UseMultiThread;
             histories = History.LoadData();
             ShowHistories();
+            ShowLicense();
+        }
+
+        private void ShowLicense()
+        {
+            PurchaseCode license = PurchaseCode.LoadLicense();
+            string timeLeft = ResellerLicenseValidation.GetFutureDate(license.ExpiryDate);
+            lblLicense.Text = string.IsNullOrEmpty(license.Code) ? "Licence: none"
+                : license.LicenseType == "lifetime" ? "Licence: lifetime"
+                : "Licence time left: " + (timeLeft == "" ? "none, expired" : timeLeft);
+        }
+
+        private void btnActivate_Click(object sender, EventArgs e)
+        {
+            LicenseActivation.CheckLicense(txtLicenseKey.Text, "true");
+            ShowLicense();
         }
 
         private void ShowHistories()
@@ -64,6 +80,11 @@ namespace Amazon_Bulk_Phones_Validator
 
         private async void btnStart_Click(object sender, EventArgs e)
         {
+            if (!PurchaseCode.IsLicenseActive())
+            {
+                MessageBox.Show("Activate your licence to start a campaign.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // A leading "+" is dropped, since GetAuthorization adds one.
             List<CampaignData> numbers = txtNumbers.Lines.Select(line => line.Trim())
                 .Select(line => line.StartsWith("+") ? line.Substring(1) : line)

@@ -14,9 +14,7 @@ namespace Amazon_Bulk_Phones_Validator
             try
             {
                 WebClient _WebClient = new WebClient();
-                // The key is appended unescaped, so characters such as & or # in it would change
-                // the query.
-                var response = _WebClient.DownloadString("https://license-server.example/registrations/validatelicense?License=" + LicenseKey + "&Product=" + ProductInfo.GetProductSlug() + "&IncreaseUses=" + IncreaseUses);
+                var response = _WebClient.DownloadString(Properties.Settings.Default.LicenseServer + "/registrations/validatelicense?License=" + Uri.EscapeDataString(LicenseKey) + "&Product=" + ProductInfo.GetProductSlug() + "&IncreaseUses=" + IncreaseUses);
                 // Known failure replies are "error", "maxused" and "expired"; anything else is
                 // treated as success in the form "type|days" or starting with "lifetime".
                 if (response == "error")

@@ -31,6 +31,16 @@ namespace Amazon_Bulk_Phones_Validator
             formatter.Serialize(stream, items);
             stream.Close();
         }
+        /// <summary>
+        /// The gate of the validation: the saved licence is this product's and is lifetime or not
+        /// yet expired.
+        /// </summary>
+        public static bool IsLicenseActive()
+        {
+            PurchaseCode license = LoadLicense();
+            return !string.IsNullOrEmpty(license.Code) && license.Product == ProductInfo.GetProductSlug()
+                && (license.LicenseType == "lifetime" || license.ExpiryDate > DateTime.Now);
+        }
         public static PurchaseCode LoadLicense()
         {
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + ProductInfo.GetProductName() + "\\";

@@ -14,13 +14,19 @@ namespace Amazon_Bulk_Phones_Validator.Tests
         public FileGuard(string path)
         {
             this.path = path;
-            saved = File.Exists(path) ? File.ReadAllBytes(path) : null;
-            File.Delete(path);
+            if (File.Exists(path))
+            {
+                saved = File.ReadAllBytes(path);
+                File.Delete(path);
+            }
         }
 
         public void Dispose()
         {
-            File.Delete(path);
+            if (File.Exists(path))
+            {
+                File.Delete(path);
+            }
             if (saved != null)
             {
                 File.WriteAllBytes(path, saved);

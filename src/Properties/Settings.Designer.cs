@@ -18,5 +18,13 @@ namespace Amazon_Bulk_Phones_Validator.Properties {
                 return ((string)(this["PinpointEndpoint"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://license-server.example")]
+        public string LicenseServer {
+            get {
+                return ((string)(this["LicenseServer"]));
+            }
+        }
     }
 }
