@@ -52,9 +52,8 @@ namespace Amazon_Bulk_Phones_Validator
             {
                 BinaryFormatter formatter = new BinaryFormatter();
                 formatter.Binder = new RestrictedBinder(typeof(Settings));
-                FileStream stream = new FileStream(scrLocation, FileMode.Open);
-                settings =(Settings) formatter.Deserialize(stream);
-                stream.Close();
+                using (FileStream stream = new FileStream(scrLocation, FileMode.Open))
+                    settings =(Settings) formatter.Deserialize(stream);
                 return settings;
             }
             else
@@ -97,9 +96,8 @@ namespace Amazon_Bulk_Phones_Validator
                 // CampaignData and Settings are not in the allowed list, so History must not gain
                 // fields of those types.
                 formatter.Binder = new RestrictedBinder(typeof(History), typeof(ReportModel));
-                FileStream stream = new FileStream(scrLocation, FileMode.Open);
-                histories = (List<History>)formatter.Deserialize(stream);
-                stream.Close();
+                using (FileStream stream = new FileStream(scrLocation, FileMode.Open))
+                    histories = (List<History>)formatter.Deserialize(stream);
                 return histories;
             }
             else
