@@ -16,9 +16,7 @@ namespace Amazon_Bulk_Phones_Validator
 
         {
 
-            var encoding = new ASCIIEncoding();
-
-            return encoding.GetBytes(text);
+            return Encoding.ASCII.GetBytes(text);
 
         }
 
@@ -41,11 +39,11 @@ namespace Amazon_Bulk_Phones_Validator
 
         {
 
-            var sha = KeyedHashAlgorithm.Create("HmacSHA256");
+            var hmac = KeyedHashAlgorithm.Create("HmacSHA256");
 
-            sha.Key = key;
+            hmac.Key = key;
 
-            return sha.ComputeHash(Encoding.UTF8.GetBytes(data));
+            return hmac.ComputeHash(Encoding.UTF8.GetBytes(data));
 
         }
 
@@ -97,7 +95,7 @@ namespace Amazon_Bulk_Phones_Validator
 
             }
 
-            return (builder.ToString());
+            return builder.ToString();
 
         }
 
@@ -162,8 +160,6 @@ namespace Amazon_Bulk_Phones_Validator
 
             string payloadHash = GetPayloadHash(bodyToSign);
 
-            byte[] canonicalBodyBytes = Encoding.UTF8.GetBytes(bodyToSign);
-
 
 
             // Header lines must be lower-case, sorted and match signedHeaders; the empty line
@@ -176,7 +172,7 @@ namespace Amazon_Bulk_Phones_Validator
 
 
 
-            //// ************* TASK 2: CREATE THE STRING TO SIGN *************
+            // Create the string to sign.
 
             const string algorithm = "AWS4-HMAC-SHA256";
 
@@ -188,16 +184,14 @@ namespace Amazon_Bulk_Phones_Validator
 
 
 
-            //// ************* TASK 3: CALCULATE THE SIGNATURE *************
+            // Calculate the signature.
 
             byte[] signingKey = HmacSHA256(HmacSHA256(HmacSHA256(HmacSHA256(StringEncode("AWS4" + SecretKey), amzShortDate), region), service), "aws4_request");
 
             ////// Sign the string_to_sign using the signing_key
 
             string signature = HashEncode(HmacSHA256(signingKey, stringToSign));
-            // The service name is repeated literally here and must stay equal to the service
-            // constant.
-            return "AWS4-HMAC-SHA256 Credential="+AccessKey+"/"+amzShortDate+"/"+region+"/mobiletargeting/aws4_request, "+"SignedHeaders="+ signedHeaders+", Signature="+ signature;
+            return algorithm + " Credential="+AccessKey+"/"+credentialScope+", SignedHeaders="+ signedHeaders+", Signature="+ signature;
         }
 
         /// <summary>
